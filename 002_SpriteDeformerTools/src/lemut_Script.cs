@@ -1,0 +1,136 @@
+using UnityEngine;
+
+public class lemut_Script : MonoBehaviour 
+{
+	Animator anim;
+	public int ls;
+	
+	private bool svet = true;
+	private float timer = 17;
+	
+	public static lemut_Script Instance { get; private set; }
+	public void Awake() { Instance = this; }
+	
+	void Start () 
+	{
+		GoogleAnalytics.Instance.LogScreen("lemoore");// отчет об открытии окна
+		
+		anim = GetComponent <Animator>();
+		if(RoomManager.Inst.lemura == 0)
+		{
+			play_button_Script.Instance.sound_stop ();
+			play_button_Script.Instance.sound("Lemoore Liana");
+		}
+		if(RoomManager.Inst.lemura == 1)
+		{
+			fountan_Script.Instance.fountan_start ();
+		}
+	}
+	
+	void OnMouseDown () 
+	{
+		if (anim.GetInteger ("leo") == 13)
+		{
+			anim.SetInteger ("leo", 0);
+		}
+		else if(anim.GetInteger ("leo") == 12)
+		{
+			anim.SetInteger ("leo", 13);
+			lemur_walk_Script.Instance.stop_prominad ();
+			play_button_Script.Instance.sound("Turn off the lights please");
+		}
+		else if(anim.GetInteger ("leo") == 11)
+		{
+			anim.SetInteger ("leo", 12);
+			lemur_walk_Script.Instance.prominad ();
+		}
+		else if(anim.GetInteger ("leo") == 0)
+		{
+			anim.SetInteger ("leo", 11);
+			play_button_Script.Instance.sound("Lie down to rest");
+			Invoke("tara", 1.5f);
+		}
+	}
+	
+	void tara()
+	{
+		play_button_Script.Instance.sound("___ Liana Lemoore");
+	}
+	
+
+	public void lemurt_walk_start()
+	{
+		lemur_walk_Script.Instance.lemur_walk ();
+		fountan_Script.Instance.fountan_start ();
+	}
+	
+	void Update ()
+	{
+		if(!svet)
+		{
+			if (timer > 0)
+			{
+				timer -= Time.deltaTime;
+			}
+			
+			if(timer < 0)
+			{
+				FadeInOut.nextLevel = "dom";
+				FadeInOut.sceneEnd = true;
+			}
+		}
+		
+		if (walk_stop)
+		{
+			anim.SetInteger ("leo", 2);
+		}
+		
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			FadeInOut.nextLevel = "dom";
+			FadeInOut.sceneEnd = true;
+		}
+	}
+	
+	public static bool walk_stop = false;
+	
+	public void najat_stolb()
+	{
+		play_button_Script.Instance.play_animals();
+		lemur_walk_Script.Instance.stop_prominad();
+		if(svet)
+		{
+			Begemot_room_Script.Instance.svet_off();
+			svet = false;
+		}
+		anim.SetInteger ("leo", 22);
+	}
+	
+	public void sound_walk()
+	{
+		sound_no_perevod_Script.Instance.sound_no_Perevod ("Steps_01");
+	}
+	
+	public void sound_walk_stop()
+	{
+		sound_no_perevod_Script.Instance.sound_no_Perevod_stop ();
+	}
+	
+	// храп
+	public void sound_hrap()
+	{
+		sound_no_perevod_Script.Instance.sound_no_Perevod ("hrap_01");
+	}
+	
+	// смех
+	public void sound_smex()
+	{
+		sound_no_perevod_Script.Instance.sound_no_Perevod ("lemur_smex");
+	}
+	
+	// фоновый звук
+	public void sound_ik()
+	{
+		sound_no_perevod_Script.Instance.sound_no_Perevod ("lemur_loop");
+	}		
+}

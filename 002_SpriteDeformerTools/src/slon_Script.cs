@@ -1,0 +1,144 @@
+using UnityEngine;
+
+public class slon_Script : MonoBehaviour {
+
+	private Animator anim;
+
+	public static bool walk_stop = false;
+
+	public static slon_Script Instance{get; private set;}
+
+	public int ls;
+	public void Awake () {
+		Instance = this;
+	}
+	// Use this for initialization
+	void Start () {
+		GoogleAnalytics.Instance.LogScreen("elephant");
+		anim = GetComponent<Animator> ();
+
+		if(RoomManager.Inst.slon == 0){
+			play_button_Script.Instance.sound_stop();
+			play_button_Script.Instance.sound("Elephant Emily"); 
+		}
+
+		if (RoomManager.Inst.slon == 1) {
+			moon_Script.Instance.moon_Start();
+		}
+
+	}
+
+
+	
+	private void OnMouseDown()   
+	{
+		if (anim.GetInteger ("leo") == 13 ) {
+				anim.SetInteger ("leo", 0);
+			} else if (anim.GetInteger ("leo") == 12) {
+				anim.SetInteger ("leo", 13);
+				slon_walk_Script.Instance.stop_prominad();
+				play_button_Script.Instance.sound("Now you have to turn off the lights");
+			} else if (anim.GetInteger ("leo") == 11) {
+				anim.SetInteger ("leo", 12);
+				slon_walk_Script.Instance.prominad();
+			} else if (anim.GetInteger ("leo") == 0) {
+				anim.SetInteger ("leo", 11);
+				play_button_Script.Instance.sound("It's time to sleep"); 
+				Invoke ("tara", 1.5f);
+				
+			}
+
+
+
+		
+
+
+
+
+	}
+
+
+	void tara(){
+
+		play_button_Script.Instance.sound("___ Emily Elephant"); 
+
+	}
+
+	public void slon_walk_start(){
+		slon_walk_Script.Instance.begemot_walk();
+		moon_Script.Instance.moon_Start();
+
+
+	}
+
+
+	private float timer = 17;
+	private bool svet = true;
+	void Update () {
+		if (svet == false){
+			if(timer > 0) timer -= Time.deltaTime;
+			if(timer < 0)
+			{
+				FadeInOut.nextLevel = "dom";
+				FadeInOut.sceneEnd = true;
+				
+				
+				
+			}
+		}
+		
+		
+		if(walk_stop == true){
+			anim.SetInteger ("leo", 2);
+			
+			
+		}
+		
+
+		if (Input.GetKeyDown(KeyCode.Escape))
+		 {
+		
+				FadeInOut.nextLevel = "dom";
+				FadeInOut.sceneEnd = true;
+			
+		
+			
+		}
+
+
+		
+	}
+	
+
+	public void najat_stolb(){
+		play_button_Script.Instance.play_animals();
+		slon_walk_Script.Instance.stop_prominad();
+		if(svet == true){
+			print ("sdgregeg");
+			 Begemot_room_Script.Instance.svet_off();
+			svet = false;
+		}
+		anim.SetInteger ("leo", 22);
+
+	}
+
+
+
+	public void sound_walk(){
+		sound_no_perevod_Script.Instance.sound_no_Perevod("Steps_04");
+	}
+	
+	public void sound_walk_stop(){
+		sound_no_perevod_Script.Instance.sound_no_Perevod_stop();
+	}
+
+	public void sound_hrap(){
+		sound_no_perevod_Script.Instance.sound_no_Perevod("hrap_04");
+	}
+	public void sound_truba(){
+		sound_no_perevod_Script.Instance.sound_no_Perevod("Slon_sleep");
+	}
+	public void sound_ik(){
+		sound_no_perevod_Script.Instance.sound_no_Perevod("Slon_loop");
+	}
+}
