@@ -56,7 +56,7 @@ public class play_button_Script : MonoBehaviour {
 				audio.PlayOneShot (rus_audiClip);
 				break;
 			case 3:
-				AudioClip fra_audiClip = Resources.Load("FRA/"+sound_string, typeof(AudioClip)) as AudioClip;
+				AudioClip fra_audiClip = Resources.Load("PORT/"+sound_string, typeof(AudioClip)) as AudioClip;
 				audio.PlayOneShot (fra_audiClip);
 				break;
 			case 4:
@@ -64,7 +64,7 @@ public class play_button_Script : MonoBehaviour {
 				audio.PlayOneShot (isp_audiClip);
 				break;
 			case 5:
-				AudioClip port_audiClip = Resources.Load("PORT/"+sound_string, typeof(AudioClip)) as AudioClip;
+				AudioClip port_audiClip = Resources.Load("FRA/"+sound_string, typeof(AudioClip)) as AudioClip;
 				audio.PlayOneShot (port_audiClip);
 				break;
 			case 6:

@@ -14,7 +14,7 @@ public class point_position_Script : MonoBehaviour
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			FadeInOut.nextLevel = "StartScene";
+			FadeInOut.nextLevel = "Startscene";
 			FadeInOut.sceneEnd = true;
 			
 			RoomManager.Inst.lion = 0;

@@ -1,3 +1,4 @@
+using AdmobAdLib;
 using UnityEngine;
 
 public class sound_Script : MonoBehaviour {
