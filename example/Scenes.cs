@@ -127,5 +127,5 @@ public static class Scenes
 
 	static void Kid() { Make<kid_Script>("kid").AddComponent<Animator>(); }
 
-	static void Fade() { Make<FadeInOut>("fade").AddComponent<SpriteRenderer>(); }
+	static void Fade() { Make<FadeInOut>("fade").AddComponent<SpriteRenderer>().color = new Color(0, 0, 0, 1); }
 }

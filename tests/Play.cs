@@ -38,11 +38,18 @@ public abstract class Play : IDisposable
 		Program.Launch();
 	}
 
+	/// <summary>Launches and plays into the title screen.</summary>
+	protected void Title()
+	{
+		Launch();
+		Run("wait 4.1");
+	}
+
 	/// <summary>Launches and goes through the title screen into the house.</summary>
 	protected void ToDom()
 	{
-		Launch();
-		Run("wait 4", "send kid load_dom", "wait 4");
+		Title();
+		Run("send kid load_dom", "wait 5");
 		Assert.Contains("scene dom", lines);
 	}
 
