@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -7,7 +8,7 @@ public class HouseTests : Play
 	const string Evening = "sound ENG/Getting dark it is time to relax";
 
 	/// <summary>Leaves the house for the title and comes back; gives what was printed.</summary>
-	System.Collections.Generic.List<string> Revisit() { return Run("send menu Startscene", "wait 1", "send play qwer", "wait 1"); }
+	List<string> Revisit() { return Run("send menu Startscene", "wait 1", "send play qwer", "wait 1"); }
 
 	[Fact]
 	public void House_darkens_the_awake_animals_and_says_its_evening_line_once_a_launch()

@@ -1,16 +1,17 @@
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
 public class RoomTests : Play
 {
 	/// <summary>From the house into the room; gives what was printed.</summary>
-	System.Collections.Generic.List<string> Enter(string room)
+	List<string> Enter(string room)
 	{
 		ToDom();
 		return Run("tap " + room, "wait 1");
 	}
 
-	System.Collections.Generic.List<string> Leo(System.Collections.Generic.List<string> said)
+	List<string> Leo(List<string> said)
 	{
 		return said.Where(l => l.StartsWith("anim animal leo=")).Select(l => l.Substring(16)).ToList();
 	}
@@ -45,9 +46,9 @@ public class RoomTests : Play
 		Assert.Contains("anim lamp light=1", said);
 		Assert.Contains("sound ENG/" + goodNight, said);
 		Assert.Equal("22", Leo(said)[0]);
-		Assert.Contains("sound ENG/" + name, Run("wait 1.6"));
+		Assert.Contains("sound ENG/" + name, Run("wait 1.5"));
 		if (effect != null) Assert.Contains(shown, Show(effect));
-		said = Run("wait " + (seconds - 1.7));
+		said = Run("wait " + (seconds - 1.6));
 		Assert.Equal("2", Leo(lines).Last());
 		Assert.Contains("tint=(0.13, 0.13, 0.13, 1)", Show("room"));
 		Assert.DoesNotContain("scene dom", said);
@@ -116,8 +117,8 @@ public class RoomTests : Play
 	{
 		Enter("slon");
 		Run("tap animal", "tap animal", "wait 2.8");
-		Assert.Contains("position=(0.2, 0, 0) scale=(-1, 1, 1)", Show("animal"));
+		Assert.Contains("position=(0.16, 0, 0) scale=(-1, 1, 1)", Show("animal"));
 		Run("tap animal");
-		Assert.Contains("position=(6.2, 0, 0) scale=(1, 1, 1)", Show("animal"));
+		Assert.Contains("position=(6.16, 0, 0) scale=(1, 1, 1)", Show("animal"));
 	}
 }

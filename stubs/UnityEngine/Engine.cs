@@ -18,9 +18,9 @@ namespace UnityEngine
 		public static bool Quit;
 
 		internal class Routine { public MonoBehaviour owner; public string name; public IEnumerator body; public int frame; public bool stopped; }
-		internal class Invocation { public MonoBehaviour owner; public string name; public float time; }
+		internal class Invocation { public MonoBehaviour owner; public string name; public int frame; }
 
-		/// <summary>Frames played so far: frame N starts at N/60 s.</summary>
+		/// <summary>The frame playing, or the last one played: frame N is at N/60 s.</summary>
 		internal static int frame;
 		internal static KeyCode? keyDown;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -62,17 +62,17 @@ namespace UnityEngine
 		/// <summary>One frame: Start of new components, Update, due Invokes, coroutines, then a pending load.</summary>
 		public static void Frame(KeyCode? key = null)
 		{
+			frame++;
 			keyDown = key;
 			StartNew();
 			foreach (var o in objects.ToArray())
 				foreach (var c in o.components.ToArray())
 					if (c is MonoBehaviour b && !notStarted.Contains(b) && o.activeInHierarchy) Call(b, "Update");
 			foreach (var i in invocations.ToArray())
-				if (i.time <= Time.time && invocations.Remove(i)) Call(i.owner, i.name);
+				if (i.frame <= frame && invocations.Remove(i)) Call(i.owner, i.name);
 			foreach (var r in routines.ToArray())
 				if (r.frame < frame && !r.stopped) Step(r);
 			keyDown = null;
-			frame++;
 			if (levelToLoad != null) { string scene = levelToLoad; levelToLoad = null; Load(scene); }
 		}
 
@@ -99,7 +99,7 @@ namespace UnityEngine
 		/// <summary>Calls the method if the script has it; an exception is printed, as Unity logs it, and play goes on.</summary>
 		internal static bool Call(object target, string method)
 		{
-			MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+			MethodInfo m = Method(target, method);
 			if (m == null) return false;
 			try { m.Invoke(target, null); }
 			catch (TargetInvocationException e) { Print("error " + e.InnerException.Message); }
@@ -108,10 +108,15 @@ namespace UnityEngine
 
 		internal static void StartRoutine(MonoBehaviour owner, string name)
 		{
-			MethodInfo m = owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
-			var r = new Routine { owner = owner, name = name, body = (IEnumerator)m.Invoke(owner, null), frame = frame };
+			var r = new Routine { owner = owner, name = name, body = (IEnumerator)Method(owner, name).Invoke(owner, null), frame = frame };
 			routines.Add(r);
 			Step(r);
+		}
+
+		/// <summary>The script's method of that name with no parameters, private included.</summary>
+		static MethodInfo Method(object target, string name)
+		{
+			return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
 		}
 
 		internal static void StopRoutine(MonoBehaviour owner, string name)

@@ -2,6 +2,7 @@
  * Stand-in for Unity's objects, not Unity's code: Object, GameObject, Component, Transform,
  * RectTransform and MonoBehaviour, with only the members that the scripts and the example use.
  */
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -108,7 +109,7 @@ namespace UnityEngine
 		/// <summary>Calls the method by name after the delay in seconds.</summary>
 		public void Invoke(string methodName, float time)
 		{
-			Engine.invocations.Add(new Engine.Invocation { owner = this, name = methodName, time = Time.time + time });
+			Engine.invocations.Add(new Engine.Invocation { owner = this, name = methodName, frame = Engine.frame + (int)Math.Round(time * 60) });
 		}
 
 		/// <summary>Runs the coroutine at once to its first yield, then a step each frame.</summary>
