@@ -36,9 +36,11 @@ public static class Program
 		case "escape": Engine.Frame(KeyCode.Escape); return;
 		case "screen": Screen.height = int.Parse(w[1]); return;
 		case "tap": case "send": case "show":
-			if (o == null) Engine.Print("no object " + w[1]);
-			else if (w[0] == "tap") { if (o.activeInHierarchy) Engine.Tap(o); }
-			else if (w[0] == "send") { Engine.StartNew(); o.SendMessage(w[2]); }
+			if (o == null) { Engine.Print("no object " + w[1]); return; }
+			// A touch or a message comes after the Start of what the last frame loaded.
+			if (w[0] != "show") Engine.StartNew();
+			if (w[0] == "tap") { if (o.activeInHierarchy) Engine.Tap(o); }
+			else if (w[0] == "send") o.SendMessage(w[2]);
 			else Engine.Print(Show(o));
 			return;
 		}

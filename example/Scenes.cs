@@ -66,9 +66,13 @@ public static class Scenes
 	static void Dom()
 	{
 		// The first nine button types are the animals, each a field of control_color_Script.
-		foreach (B t in Enum.GetValues<B>().Take(9)) Button(t).AddComponent<Renderer>();
 		control_color_Script control = new GameObject("control").AddComponent<control_color_Script>();
-		foreach (B t in Enum.GetValues<B>().Take(9)) typeof(control_color_Script).GetField(t.ToString()).SetValue(control, Engine.Find(t.ToString()));
+		foreach (B t in Enum.GetValues<B>().Take(9))
+		{
+			GameObject button = Button(t);
+			button.AddComponent<Renderer>();
+			typeof(control_color_Script).GetField(t.ToString()).SetValue(control, button);
+		}
 		Make<point_position_Script>("point");
 		var start = new GameObject("feya_start");
 		start.transform.position = new Vector3(-10, 4, 0);

@@ -10,6 +10,8 @@ public class HouseTests : Play
 	/// <summary>Leaves the house for the title and comes back; gives what was printed.</summary>
 	List<string> Revisit() { return Run("send menu Startscene", "wait 1", "send play qwer", "wait 1"); }
 
+	static void AllAsleep() { foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1); }
+
 	[Fact]
 	public void House_darkens_the_awake_animals_and_says_its_evening_line_once_a_launch()
 	{
@@ -21,7 +23,7 @@ public class HouseTests : Play
 		Assert.Single(lines, Evening);
 		Assert.DoesNotContain(Evening, Revisit());
 
-		foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1);
+		AllAsleep();
 		Assert.Contains("sound ENG/All of them were asleep", Revisit());
 		Assert.Contains("colour=(1, 1, 1, 1)", Show("lion"));
 	}
@@ -70,7 +72,7 @@ public class HouseTests : Play
 	public void Nine_seconds_with_all_asleep_reset_progress_and_lead_to_the_outro()
 	{
 		Title();
-		foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1);
+		AllAsleep();
 		Run("send kid load_dom", "wait 4");
 		string before = Show("point");
 		string after = Run("wait 1", "show point").Single();

@@ -17,7 +17,6 @@ public class FadeInOut : MonoBehaviour {
 	void Start () {
 		sceneEnd = false;
 		sprite = GetComponent<SpriteRenderer>();
-		sprite.color = new Color(0, 0, 0, 1);
 	}
 
 	void Update () {

@@ -91,7 +91,6 @@ namespace UnityEngine
 		/// <summary>A touch on the object: OnMouseDown on each of its scripts.</summary>
 		public static void Tap(GameObject o)
 		{
-			StartNew();
 			foreach (var c in o.components.ToArray())
 				if (c is MonoBehaviour b) Call(b, "OnMouseDown");
 		}
