@@ -10,7 +10,12 @@ public class HouseTests : Play
 	/// <summary>Leaves the house for the title and comes back; gives what was printed.</summary>
 	List<string> Revisit() { return Run("send menu Startscene", "wait 1", "send play qwer", "wait 1"); }
 
-	static void AllAsleep() { foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1); }
+	/// <summary>All nine rooms finished, each walk to bed having set its walk_stop.</summary>
+	static void AllAsleep()
+	{
+		foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1);
+		foreach (var t in typeof(RoomManager).Assembly.GetTypes()) t.GetField("walk_stop")?.SetValue(null, true);
+	}
 
 	[Fact]
 	public void House_darkens_the_awake_animals_and_says_its_evening_line_once_a_launch()
@@ -83,6 +88,12 @@ public class HouseTests : Play
 		Assert.Equal(0, RoomManager.Inst.makaka);
 		Assert.Equal(new[] { "sound stop", "sound ENG/Lie down to rest", "anim kid leo=1" }, Run("wait 0.1", "send kid anim_start"));
 		Assert.Contains("scene dom", Run("send kid load_dom", "wait 4"));
+		foreach (string room in new[] { "begemot", "cherepaha", "lemur", "lion", "pingvin", "zebra", "slon", "tiger", "makaka" })
+		{
+			Assert.Contains("scene " + room, Run("tap " + room, "wait 1"));
+			Assert.Contains("anim animal leo=11", Run("tap animal"));
+			Assert.Contains("scene dom", Run("escape", "wait 1"));
+		}
 	}
 
 	[Fact]

@@ -30,6 +30,7 @@ public class Begemot_Script : MonoBehaviour {
 		if (RoomManager.Inst.begemot == 0) {
 			play_button_Script.Instance.sound_stop();
 			play_button_Script.Instance.sound("Henry Hippo");
+			walk_stop = false;
 		}
 		// The room is already finished, so the particles show at once.
 		if (RoomManager.Inst.begemot == 1) {

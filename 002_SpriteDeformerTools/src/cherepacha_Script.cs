@@ -32,6 +32,7 @@ public class cherepacha_Script : MonoBehaviour {
 		if (RoomManager.Inst.cherepaha == 0) {
 			play_button_Script.Instance.sound_stop();
 			play_button_Script.Instance.sound("Turtle Timi");
+			walk_stop = false;
 		}
 		// The room is already finished, so the Dogd, kaplya and luga effects start at once.
 		if (RoomManager.Inst.cherepaha == 1) {

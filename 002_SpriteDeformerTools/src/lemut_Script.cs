@@ -20,6 +20,7 @@ public class lemut_Script : MonoBehaviour
 		{
 			play_button_Script.Instance.sound_stop ();
 			play_button_Script.Instance.sound("Lemoore Liana");
+			walk_stop = false;
 		}
 		if(RoomManager.Inst.lemura == 1)
 		{

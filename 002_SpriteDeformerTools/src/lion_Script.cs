@@ -20,7 +20,10 @@ public class lion_Script : MonoBehaviour
 		anim = GetComponent <Animator>();
 		
 		if (RoomManager.Inst.lion == 0)
+		{
 			play_button_Script.Instance.sound("Lion Leo");
+			walk_stop = false;
+		}
 			
 		if (RoomManager.Inst.lion == 1)
 			walk_stop = false;

@@ -20,6 +20,7 @@ public class makaka_Script : MonoBehaviour
 		{
 			play_button_Script.Instance.sound_stop ();
 			play_button_Script.Instance.sound("Momo Monkey");
+			walk_stop = false;
 		}
 		
 		if(RoomManager.Inst.makaka == 1)

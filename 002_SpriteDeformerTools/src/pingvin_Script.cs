@@ -21,6 +21,7 @@ public class pingvin_Script : MonoBehaviour
 		{
 			play_button_Script.Instance.sound_stop ();
 			play_button_Script.Instance.sound("Penguin Peter");
+			walk_stop = false;
 		}
 		
 		if(RoomManager.Inst.pingvin == 1)

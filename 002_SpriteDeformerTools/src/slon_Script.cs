@@ -20,6 +20,7 @@ public class slon_Script : MonoBehaviour {
 		if(RoomManager.Inst.slon == 0){
 			play_button_Script.Instance.sound_stop();
 			play_button_Script.Instance.sound("Elephant Emily"); 
+			walk_stop = false;
 		}
 
 		if (RoomManager.Inst.slon == 1) {

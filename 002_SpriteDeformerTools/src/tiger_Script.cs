@@ -20,6 +20,7 @@ public class tiger_Script : MonoBehaviour {
 		if(RoomManager.Inst.tiger == 0){
 			play_button_Script.Instance.sound_stop();
 			play_button_Script.Instance.sound("Tigress Tara"); 
+			walk_stop = false;
 		}
 
 		if (RoomManager.Inst.tiger == 1) {

@@ -20,6 +20,7 @@ public class zebra_Script : MonoBehaviour {
 		if(RoomManager.Inst.zebra == 0){
 			play_button_Script.Instance.sound_stop();
 			play_button_Script.Instance.sound("Zoe Zebra"); 
+			walk_stop = false;
 		}
 
 		if (RoomManager.Inst.zebra == 1) {
