@@ -14,7 +14,7 @@ public class HouseTests : Play
 	static void AllAsleep()
 	{
 		foreach (var f in typeof(RoomManager).GetFields().Take(9)) f.SetValue(RoomManager.Inst, 1);
-		foreach (var t in typeof(RoomManager).Assembly.GetTypes()) t.GetField("walk_stop")?.SetValue(null, true);
+		WalkStops(true);
 	}
 
 	[Fact]

@@ -34,7 +34,7 @@ public abstract class Play : IDisposable
 		RoomManager.Inst = new RoomManager();
 		Btn_control_Script.ling = 2;
 		sound_Script.m_Time = 0;
-		foreach (Type t in typeof(Btn_control_Script).Assembly.GetTypes()) t.GetField("walk_stop")?.SetValue(null, false);
+		WalkStops(false);
 		Program.Launch();
 	}
 
@@ -61,6 +61,12 @@ public abstract class Play : IDisposable
 		List<string> said = lines.Skip(from).ToList();
 		Assert.DoesNotContain(said, l => l.StartsWith("error"));
 		return said;
+	}
+
+	/// <summary>Sets every room script's static walk_stop.</summary>
+	protected static void WalkStops(bool value)
+	{
+		foreach (Type t in typeof(Btn_control_Script).Assembly.GetTypes()) t.GetField("walk_stop")?.SetValue(null, value);
 	}
 
 	protected string Show(string name) { return Run("show " + name).Single(); }
