@@ -118,13 +118,14 @@ public class HouseTests : Play
 	}
 
 	[Fact]
-	public void The_sky_turns_the_fairy_holds_and_the_snow_hides()
+	public void The_sky_turns_the_fairy_flies_to_its_finish_and_the_snow_hides()
 	{
 		Title();
 		// One second after Startscene loaded.
 		Assert.Contains("rotation=(0, 2, 0)", Run("wait 0.9", "show sky").Single());
-		Run("send kid load_dom", "wait 4");
-		Assert.Contains("position=(-9.8, 4, 0)", Show("feya"));
+		// From its start (-10, 4) the fairy goes 1% of what is left to its finish (10, 4) each frame.
+		Run("send kid load_dom", "wait 9");
+		Assert.Contains("position=(9.19, 4, 0)", Show("feya"));
 		Run("tap pingvin", "wait 1");
 		Assert.Contains("renderer=True", Show("snow"));
 		Run("send snow snow_end");

@@ -8,11 +8,11 @@ public class feya_Script : MonoBehaviour
 
 	void Start () 
 	{
-	
+		this.transform.position = point_start.position;
 	}
 	
 	void Update () 
 	{
-		this.transform.position = Vector3.Lerp(point_start.position, point_finish.position, 0.01f);
+		this.transform.position = Vector3.Lerp(this.transform.position, point_finish.position, 0.01f);
 	}
 }
