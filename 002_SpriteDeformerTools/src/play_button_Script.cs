@@ -56,16 +56,16 @@ public class play_button_Script : MonoBehaviour {
 				audio.PlayOneShot (rus_audiClip);
 				break;
 			case 3:
-				AudioClip fra_audiClip = Resources.Load("PORT/"+sound_string, typeof(AudioClip)) as AudioClip;
-				audio.PlayOneShot (fra_audiClip);
+				AudioClip port_audiClip = Resources.Load("PORT/"+sound_string, typeof(AudioClip)) as AudioClip;
+				audio.PlayOneShot (port_audiClip);
 				break;
 			case 4:
 				AudioClip isp_audiClip = Resources.Load("ISP/"+sound_string, typeof(AudioClip)) as AudioClip;
 				audio.PlayOneShot (isp_audiClip);
 				break;
 			case 5:
-				AudioClip port_audiClip = Resources.Load("FRA/"+sound_string, typeof(AudioClip)) as AudioClip;
-				audio.PlayOneShot (port_audiClip);
+				AudioClip fra_audiClip = Resources.Load("FRA/"+sound_string, typeof(AudioClip)) as AudioClip;
+				audio.PlayOneShot (fra_audiClip);
 				break;
 			case 6:
 				AudioClip ita_audiClip = Resources.Load("ITA/"+sound_string, typeof(AudioClip)) as AudioClip;
@@ -74,8 +74,8 @@ public class play_button_Script : MonoBehaviour {
 			}
 		}else{
 			if (localiz.ToString() == "RUS" || localiz.ToString() == "FRA" || localiz.ToString() == "ISP" || localiz.ToString() == "PORT" || localiz.ToString() == "ENG" || localiz.ToString() == "ITA") {
-				AudioClip rus_audiClip = Resources.Load(localiz.ToString()+"/"+sound_string, typeof(AudioClip)) as AudioClip;
-				audio.PlayOneShot (rus_audiClip);
+				AudioClip audiClip = Resources.Load(localiz.ToString()+"/"+sound_string, typeof(AudioClip)) as AudioClip;
+				audio.PlayOneShot (audiClip);
 			} else if (localiz.ToString() == "UKR"){
 				AudioClip rus_audiClip = Resources.Load("RUS/"+sound_string, typeof(AudioClip)) as AudioClip;
 				audio.PlayOneShot (rus_audiClip);
