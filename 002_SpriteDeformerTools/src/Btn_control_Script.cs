@@ -277,8 +277,8 @@ public class Btn_control_Script : MonoBehaviour {
 	/// Sets the static FadeInOut.nextLevel and sceneEnd, the same pair the room scripts set to
 	/// leave for dom.
 	/// </summary>
-	void scena(string asd){
-		FadeInOut.nextLevel = asd;
+	void scena(string level){
+		FadeInOut.nextLevel = level;
 		FadeInOut.sceneEnd = true;
 	}
 	//кнопка меню

@@ -4,7 +4,7 @@ using System.Collections;
 public class halo_Script : MonoBehaviour 
 {
 	SpriteRenderer renderer;
-	bool asdf = true;
+	bool svet = true;
 
 	public static halo_Script Instance { get; private set; }
 	public void Awake() { Instance = this; }
@@ -22,14 +22,14 @@ public class halo_Script : MonoBehaviour
 
 	IEnumerator Fade ()
 	{
-		if(asdf)
+		if(svet)
 		{
 			for (float f = 1f; f >= 0.25; f -= 0.003f)
 			{
 				renderer.color = new Color (1, 1, 1, f);
 				if(f >= 0.24)
 				{
-					asdf = false;
+					svet = false;
 				}
 				yield return null;
 			}

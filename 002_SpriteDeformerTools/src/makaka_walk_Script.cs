@@ -97,16 +97,16 @@ public class makaka_walk_Script : MonoBehaviour
 	{
 		if(fase)
 		{
-			Vector3 asdf = transform.localScale;
-			asdf.x = 1;
-			transform.localScale = asdf;
+			Vector3 theScale = transform.localScale;
+			theScale.x = 1;
+			transform.localScale = theScale;
 		}
 		
 		if(!fase)
 		{
-			Vector3 asdf = transform.localScale;
-			asdf.x = -1;
-			transform.localScale = asdf;
+			Vector3 theScale = transform.localScale;
+			theScale.x = -1;
+			transform.localScale = theScale;
 		}
 	}
 }
