@@ -60,7 +60,7 @@ public class lion_Script : MonoBehaviour
 	
 	public void lion_walk_start()
 	{
-		lion_walk_Script.Instance.begemot_walk ();
+		lion_walk_Script.Instance.lion_walk ();
 	}
 	
 	void Update ()

@@ -24,7 +24,7 @@ public class lion_walk_Script : MonoBehaviour
 		Flip (true);
 	}
 	
-	public void begemot_walk ()
+	public void lion_walk ()
 	{
 		if (!karutina)
 		{

@@ -66,7 +66,7 @@ public class slon_Script : MonoBehaviour {
 	}
 
 	public void slon_walk_start(){
-		slon_walk_Script.Instance.begemot_walk();
+		slon_walk_Script.Instance.slon_walk();
 		moon_Script.Instance.moon_Start();
 
 

@@ -27,7 +27,7 @@ public class slon_walk_Script : MonoBehaviour {
 		Flip (true);
 	}	
 	
-	public void begemot_walk(){
+	public void slon_walk(){
 		if( karutina == false){
 			Flip(true);
 			StartCoroutine("Fade");

@@ -64,7 +64,7 @@ public class tiger_Script : MonoBehaviour {
 	}
 
 	public void tiger_walk_start(){
-		tiger_walk_Script.Instance.begemot_walk();
+		tiger_walk_Script.Instance.tiger_walk();
 		star_Script.Instance.svetlyak_on();
 
 		

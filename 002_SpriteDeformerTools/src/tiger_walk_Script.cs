@@ -27,7 +27,7 @@ public class tiger_walk_Script : MonoBehaviour {
 		Flip (true);
 	}	
 	
-	public void begemot_walk(){
+	public void tiger_walk(){
 		if( karutina == false){
 			Flip(true);
 			StartCoroutine("Fade");
