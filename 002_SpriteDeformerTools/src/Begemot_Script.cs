@@ -55,11 +55,11 @@ public class Begemot_Script : MonoBehaviour {
 					anim.SetInteger ("leo", 11);
 							//тут стихи
 			play_button_Script.Instance.sound ("It's time to sleep");
-			Invoke ("tara", 1.5f);
+			Invoke ("imya", 1.5f);
 					
 				}
 		}
-	void tara(){
+	void imya(){
 		play_button_Script.Instance.sound("___ Henry Hippo");
 	}
 	//ходить

@@ -59,11 +59,11 @@ public class cherepacha_Script : MonoBehaviour {
 					anim.SetInteger ("leo", 11);
 							//тут стихи
 					play_button_Script.Instance.sound ("Lie down to rest");
-					Invoke ("tara", 1.5f);
+					Invoke ("imya", 1.5f);
 					
 				}
 		}
-	void tara(){
+	void imya(){
 		play_button_Script.Instance.sound("___ Timi Turtle");
 	}
 	public void cherepacha_walk_start(){

@@ -49,11 +49,11 @@ public class lemut_Script : MonoBehaviour
 		{
 			anim.SetInteger ("leo", 11);
 			play_button_Script.Instance.sound("Lie down to rest");
-			Invoke("tara", 1.5f);
+			Invoke("imya", 1.5f);
 		}
 	}
 	
-	void tara()
+	void imya()
 	{
 		play_button_Script.Instance.sound("___ Liana Lemoore");
 	}

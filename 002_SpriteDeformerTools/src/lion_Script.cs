@@ -47,11 +47,11 @@ public class lion_Script : MonoBehaviour
 		{
 			anim.SetInteger ("leo", 11);
 			play_button_Script.Instance.sound("It's time to sleep");
-			Invoke("tara", 1.5f);
+			Invoke("imya", 1.5f);
 		}
 	}
 	
-	void tara()
+	void imya()
 	{
 		play_button_Script.Instance.sound("___ Leo Lion");
 	}

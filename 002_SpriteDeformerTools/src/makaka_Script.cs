@@ -54,11 +54,11 @@ public class makaka_Script : MonoBehaviour
 			anim.SetInteger ("leo", 11);
 			sound_walk_stop();
 			play_button_Script.Instance.sound("It's time to sleep");
-			Invoke("tara", 1.5f);
+			Invoke("imya", 1.5f);
 		}
 	}
 	
-	void tara()
+	void imya()
 	{
 		play_button_Script.Instance.sound("___ Momo Monkey");
 	}

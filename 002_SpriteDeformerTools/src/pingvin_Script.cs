@@ -51,11 +51,11 @@ public class pingvin_Script : MonoBehaviour
 		{
 			anim.SetInteger ("leo", 11);
 			play_button_Script.Instance.sound("Lie down to rest");
-			Invoke("tara", 1.5f);
+			Invoke("imya", 1.5f);
 		}
 	}
 	
-	void tara()
+	void imya()
 	{
 		play_button_Script.Instance.sound("___ Peter Penguin");
 	}

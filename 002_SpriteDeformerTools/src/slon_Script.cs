@@ -45,7 +45,7 @@ public class slon_Script : MonoBehaviour {
 			} else if (anim.GetInteger ("leo") == 0) {
 				anim.SetInteger ("leo", 11);
 				play_button_Script.Instance.sound("It's time to sleep"); 
-				Invoke ("tara", 1.5f);
+				Invoke ("imya", 1.5f);
 				
 			}
 
@@ -59,7 +59,7 @@ public class slon_Script : MonoBehaviour {
 	}
 
 
-	void tara(){
+	void imya(){
 
 		play_button_Script.Instance.sound("___ Emily Elephant"); 
 

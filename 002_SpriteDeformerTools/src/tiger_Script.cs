@@ -46,7 +46,7 @@ public class tiger_Script : MonoBehaviour {
 			anim.SetInteger ("leo", 11);
 			play_button_Script.Instance.sound("It's time to sleep"); 
 
-			Invoke ("tara", 1.5f);
+			Invoke ("imya", 1.5f);
 			
 		}
 
@@ -57,7 +57,7 @@ public class tiger_Script : MonoBehaviour {
 	}
 	
 	
-	void tara(){
+	void imya(){
 	
 		play_button_Script.Instance.sound("___ Tara Tigress"); 
 		

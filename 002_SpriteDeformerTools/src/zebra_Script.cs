@@ -45,7 +45,7 @@ public class zebra_Script : MonoBehaviour {
 			anim.SetInteger ("leo", 11);
 			play_button_Script.Instance.sound("Lie down to rest"); 
 
-			Invoke ("tara", 1.5f);
+			Invoke ("imya", 1.5f);
 			
 		}
 
@@ -58,7 +58,7 @@ public class zebra_Script : MonoBehaviour {
 	}
 
 
-	void tara(){
+	void imya(){
 
 		play_button_Script.Instance.sound("___ Zoe Zebra"); 
 
