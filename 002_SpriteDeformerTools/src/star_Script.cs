@@ -31,7 +31,7 @@ public class star_Script : MonoBehaviour {
 		}
 	}
 
-	public void svetlyak_on(){
+	public void star_on(){
 		particleSystem.renderer.enabled = true;
 		particleSystem.maxParticles = 400;
 	}

@@ -24,7 +24,7 @@ public class tiger_Script : MonoBehaviour {
 		}
 
 		if (RoomManager.Inst.tiger == 1) {
-			star_Script.Instance.svetlyak_on();
+			star_Script.Instance.star_on();
 		}
 
 	}
@@ -65,7 +65,7 @@ public class tiger_Script : MonoBehaviour {
 
 	public void tiger_walk_start(){
 		tiger_walk_Script.Instance.tiger_walk();
-		star_Script.Instance.svetlyak_on();
+		star_Script.Instance.star_on();
 
 		
 	}
